@@ -4,7 +4,7 @@ using Xunit;
 namespace PIC32_Bootloader
 {
     /// <summary>
-    /// One test for each job of the settings.
+    /// Checks each group of the settings.
     /// </summary>
     public class ConstantsTests
     {
